@@ -1,0 +1,9 @@
+namespace CORE.BackOffice.UI.ViewModels.Annotation
+{
+    /// <summary>
+    /// ViewModel das anotações do funcionário
+    /// </summary>
+    public class AnnotationViewModel
+    {
+    }
+}

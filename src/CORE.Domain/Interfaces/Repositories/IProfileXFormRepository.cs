@@ -1,0 +1,6 @@
+namespace CORE.Domain.Interfaces.Repositories
+{
+    public interface IProfileXFormRepository
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IDocumentoService
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using CORE.Domain.Entities;
+using System.Collections.Generic;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IFuncionarioService : IServiceBase<Funcionario>
+    {
+        IEnumerable<Funcionario> PrazoDeExperienciaProximoDoVencimento(int idCompany);
+    }
+}

@@ -1,0 +1,8 @@
+using CORE.Domain.Entities;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface ILojaService : IServiceBase<Loja>
+    {
+    }
+}

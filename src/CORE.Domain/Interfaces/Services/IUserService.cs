@@ -1,0 +1,9 @@
+using CORE.Domain.Entities;
+
+namespace CORE.Domain.Interfaces.Services
+{
+    public interface IUserService
+    {
+        User SignIn(User user);
+    }
+}
