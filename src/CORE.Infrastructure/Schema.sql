@@ -59,4 +59,5 @@ CREATE TABLE Funcionario (
 
 INSERT INTO ConfigurationSystem (Name, ColorSystem) VALUES ('CORE BackOffice', '#3c8dbc');
 INSERT INTO Profile (IdProfile, Name) VALUES (1, 'Administrador');
-INSERT INTO `User` (Login, Password, IdCompany, IdProfile) VALUES ('admin', 'admin', 1, 1);
+-- Password guarda o hash com salt de System.Web.Helpers.Crypto.HashPassword; a senha do admin é "admin".
+INSERT INTO `User` (Login, Password, IdCompany, IdProfile) VALUES ('admin', 'AEMDmX2/Ksk+0XqYsHB77fCYIXn6rcQv0rlvP+x6KjB+m2OiYcsyuaSvoBKam4jK2g==', 1, 1);

@@ -23,7 +23,7 @@ namespace CORE.Tests
                 INSERT INTO Form (IdForm, Name, Descricao) VALUES (10, 'Cargo', 'Cargos');
                 INSERT INTO Profile (IdProfile, Name) VALUES (10, 'Consulta');
                 INSERT INTO ProfileXForm VALUES (10, 10, 1, 0, 1, 0);
-                INSERT INTO `User` (Login, Password, IdCompany, IdProfile) VALUES ('consulta', 'senha', 2, 10);
+                INSERT INTO `User` (Login, Password, IdCompany, IdProfile) VALUES ('consulta', 'ACXnnaokUxpy0bIxJYBHJQ24TRWlyrcK6JWj04NbbwLYh/ppl2cITvt0jYQXpb7gnA==', 2, 10);
                 INSERT INTO Cargo (Nome) VALUES ('Gerente');
                 INSERT INTO Funcionario (Nome, IdCompany, FlActive, Efetivado, FimPrimeiroPeriodoExperiencia, DtCienteVencExperiencia) VALUES
                     ('Ana', 2, 1, 0, CURDATE() + INTERVAL 2 DAY, NULL),

@@ -23,6 +23,7 @@ namespace CORE.Tests
             {
                 Assert.Equal("~/Home/Index", ((RedirectResult)result).Url);
                 Assert.Equal("admin", ((User)controller.Session["Usuario"]).Login);
+                Assert.NotEqual(password, ((User)controller.Session["Usuario"]).Password);
             }
             else
             {

@@ -1,8 +1,11 @@
 using CORE.BackOffice.UI.ViewModels.Funcionario;
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Linq;
+using System.Web.Mvc;
 using Xunit;
 
 namespace CORE.Tests
@@ -20,6 +23,24 @@ namespace CORE.Tests
             Assert.Equal("Campo obrigatório!", erros.Single(x => x.MemberNames.Contains("Nome")).ErrorMessage);
             Assert.Equal("Selecione uma opção!", erros.Single(x => x.MemberNames.Contains("IdLoja")).ErrorMessage);
             Assert.Equal("E-mail em formato inválido!", erros.Single(x => x.MemberNames.Contains("Email")).ErrorMessage);
+        }
+
+        [Fact]
+        public void Binding_GuardaNumerosDeDocumentoComOnzeEDozeDigitos()
+        {
+            var form = new NameValueCollection { { "NrPisNrPasep", "12345678901" }, { "NrTituloEleitoral", "123456789012" }, { "NrCNH", "98765432101" } };
+            var context = new ModelBindingContext
+            {
+                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(null, typeof(FuncionarioViewModel)),
+                ValueProvider = new NameValueCollectionValueProvider(form, CultureInfo.InvariantCulture)
+            };
+
+            var model = (FuncionarioViewModel)new DefaultModelBinder().BindModel(new ControllerContext(), context);
+
+            Assert.Equal<long?>(12345678901, model.NrPisNrPasep);
+            Assert.Equal<long?>(123456789012, model.NrTituloEleitoral);
+            Assert.Equal<long?>(98765432101, model.NrCNH);
+            Assert.True(context.ModelState.IsValidField("NrTituloEleitoral"));
         }
 
         [Theory]

@@ -3,6 +3,7 @@ using CORE.Application.Services;
 using CORE.Domain.Entities;
 using CORE.Domain.Service;
 using CORE.Infrastructure.Repositories;
+using System.Web.Helpers;
 using System.Web.Mvc;
 
 namespace CORE.BackOffice.UI.Controllers
@@ -24,7 +25,7 @@ namespace CORE.BackOffice.UI.Controllers
         {
             User user = string.IsNullOrEmpty(login) ? null : _userApplication.SignIn(new User { Login = login });
 
-            if (user == null || user.Password != password)
+            if (user == null || !Crypto.VerifyHashedPassword(user.Password, password))
             {
                 ViewBag.Message = "Login ou senha inválidos.";
                 return View();

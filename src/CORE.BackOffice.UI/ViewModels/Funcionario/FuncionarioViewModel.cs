@@ -116,7 +116,7 @@ namespace CORE.BackOffice.UI.ViewModels.Funcionario
         public DateTime DtExpedicaoRG { get; set; }
         
         [Display(Name = "Nº PIS/PASEP")]
-        public int? NrPisNrPasep { get; set; }
+        public long? NrPisNrPasep { get; set; }
 
         [Required(ErrorMessageResourceType = typeof(Messages), ErrorMessageResourceName = "ReqCargo")]
         [Display(Name = "Nº CTPS")]
@@ -136,7 +136,7 @@ namespace CORE.BackOffice.UI.ViewModels.Funcionario
 
         [Required(ErrorMessageResourceType = typeof(Messages), ErrorMessageResourceName = "ReqCargo")]
         [Display(Name = "Nº Titulo de Eleitor")]
-        public int? NrTituloEleitoral { get; set; }
+        public long? NrTituloEleitoral { get; set; }
         
         [Required(ErrorMessageResourceType = typeof(Messages), ErrorMessageResourceName = "ReqCargo")]
         [Display(Name = "Zona Eleitoral")]
@@ -150,7 +150,7 @@ namespace CORE.BackOffice.UI.ViewModels.Funcionario
         public int? NrCertificadoReservista { get; set; }
         
         [Display(Name = "Nº CNH")]
-        public int? NrCNH { get; set; }
+        public long? NrCNH { get; set; }
 
         [Display(Name = "Primeira Habilitação")]
         public DateTime? DtPrimeiraCNH { get; set; }
