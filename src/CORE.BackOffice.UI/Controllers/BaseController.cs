@@ -33,7 +33,7 @@ namespace CORE.BackOffice.UI.Controllers
         public readonly IConfigurationApplication _configurationApplication;
         public ICargoApplication _cargoApplication = new CargoApplication(new CargoService(new CargoRepository(new CORE.Infrastructure.DBCore())));
         public ILojaApplication _lojaApplication = new LojaApplication(new LojaService(new LojaRepository(new CORE.Infrastructure.DBCore())));
-        public IDocumentoApplication _documentoApplication = (IDocumentoApplication)new CORE.Application.Services.DocumentoApplication((CORE.Domain.Interfaces.Services.IDocumentoService)new CORE.Domain.Service.DocumentoService((CORE.Domain.Interfaces.Repositories.IDocumentoRepository)new CORE.Infrastructure.Repositories.DocumentoRepository(new CORE.Infrastructure.DBCore())));
+        public IDocumentoApplication _documentoApplication = new DocumentoApplication(new DocumentoService(new DocumentoRepository(new CORE.Infrastructure.DBCore())));
         #endregion
 
         public BaseController(IUserApplication userApplication, IConfigurationApplication configurationApplication, IFuncionarioApplication funcionarioApplication)
@@ -216,7 +216,7 @@ namespace CORE.BackOffice.UI.Controllers
             using (MemoryStream ms = new MemoryStream())
             {
                 // generate the PDF document from the HTML
-                PdfDocument doc = (PdfDocument)PdfGenerator.GeneratePdf(html, PageSize.A4);
+                PdfDocument doc = PdfGenerator.GeneratePdf(html, PageSize.A4);
 
                 doc.Save(ms);
                 pdf = ms.ToArray();
