@@ -338,7 +338,7 @@ namespace CORE.BackOffice.UI.Controllers
         /// Descrição: Método responsável por popular a dropdown Estado Civil.
         /// Data: 13/07/2019
         /// </summary>
-        public SelectList DDLEstadoCivil(int? idSexo = -1, bool isSearch = true)
+        public SelectList DDLEstadoCivil(int? idEstadoCivil = -1, bool isSearch = true)
         {
             var list = new List<EstadoCivil>();
 
@@ -349,7 +349,7 @@ namespace CORE.BackOffice.UI.Controllers
 
             list.AddRange(EstadoCivil.Get());
 
-            return new SelectList(list, "IdEstadoCivil", "Nome", idSexo);
+            return new SelectList(list, "IdEstadoCivil", "Nome", idEstadoCivil);
         }
 
         /// <summary>
